@@ -643,10 +643,10 @@ public partial class mainscenecode1 : MonoBehaviour {
 		// contentOffset is a Vector2, which is a struct, so reading it gives a copy. The copy must
 		// be changed and then assigned back, because setting .x on the property directly would not
 		// affect the style. customStyles must also have at least one entry, or this line throws.
-		Vector2 aaa = testGUIskin.customStyles[0].contentOffset;
+		Vector2 offset = testGUIskin.customStyles[0].contentOffset;
 		// Moves the content of the first custom style 50 pixels to the right and leaves y
 		// unchanged.
-		aaa.x = 50;
-		testGUIskin.customStyles[0].contentOffset = aaa; 
+		offset.x = 50;
+		testGUIskin.customStyles[0].contentOffset = offset; 
 	}
 }
