@@ -623,13 +623,13 @@ public partial class mainscenecode1 : MonoBehaviour {
 		tmpTogg = 0;
 
 		// Each texture is a 2×2 block of one colour, used as a flat GUIStyle background. Color32
-		// takes channels from 0 to 255, and the cast turns them into 0 to 1 floats, so 200 becomes
+		// takes channels from 0 to 255, and it turns into a Color of 0 to 1 floats, so 200 becomes
 		// about 0.784.
-		pubvar.aa1 = xxx.MakeTex (2, 2, (Color)new Color32(200, 200, 200, 255));
-		pubvar.aa2 = xxx.MakeTex (2, 2, (Color)new Color32(243, 246, 250, 255));
-		pubvar.aa3 = xxx.MakeTex (2, 2, (Color)new Color32(227, 238, 252, 255));
-		pubvar.aa4 = xxx.MakeTex (2, 2, (Color)new Color32(236, 230, 222, 255));
-		pubvar.aa5 = xxx.MakeTex (2, 2, (Color)new Color32(242, 242, 242, 255));
+		pubvar.aa1 = xxx.MakeTex (2, 2, new Color32(200, 200, 200, 255));
+		pubvar.aa2 = xxx.MakeTex (2, 2, new Color32(243, 246, 250, 255));
+		pubvar.aa3 = xxx.MakeTex (2, 2, new Color32(227, 238, 252, 255));
+		pubvar.aa4 = xxx.MakeTex (2, 2, new Color32(236, 230, 222, 255));
+		pubvar.aa5 = xxx.MakeTex (2, 2, new Color32(242, 242, 242, 255));
 		// This texture is half-transparent green, with alpha 0.5, so whatever lies underneath
 		// still shows through.
 		pubvar.aa6 = xxx.MakeTex (2, 2, new Color(0f, 1f, 0f, 0.5f));
